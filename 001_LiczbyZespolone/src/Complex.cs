@@ -189,17 +189,17 @@ namespace LiczbyZespolone
     
     public static Complex Exp (Complex z)
     {
-      return (Complex) Math.Exp (z.Real) * CreateFromPolar (1, z.Imag);
+      return Math.Exp (z.Real) * CreateFromPolar (1, z.Imag);
     }
 
     public static Complex Cosh (Complex z)
     {
-      return (Complex) 0.5 * (Exp (z) + Exp (-z));
+      return 0.5 * (Exp (z) + Exp (-z));
     }
 
     public static Complex Sinh (Complex z)
     {
-      return (Complex) 0.5 * (Exp (z) - Exp (-z));
+      return 0.5 * (Exp (z) - Exp (-z));
     }
 
     public static Complex Tanh (Complex z)
@@ -210,13 +210,13 @@ namespace LiczbyZespolone
     public static Complex Cos (Complex z)
     {
       Complex j = Complex.I;
-      return (Complex) 0.5 * (Exp (j * z) + Exp (-j * z));
+      return 0.5 * (Exp (j * z) + Exp (-j * z));
     }
 
     public static Complex Sin (Complex z)
     {
       Complex j = Complex.I;
-      return (Complex) 0.5 * -j * (Exp (j * z) - Exp (-j * z));
+      return 0.5 * -j * (Exp (j * z) - Exp (-j * z));
     }
 
     public static Complex Tan (Complex z)
@@ -230,7 +230,7 @@ namespace LiczbyZespolone
     /// </summary>
     public static Complex Sqrt (Complex z)
     {
-      return (Complex) Math.Sqrt (z.Radius) *
+      return Math.Sqrt (z.Radius) *
            new Complex (Math.Cos (0.5 * z.Phase), Math.Sin (0.5 * z.Phase));
     }
 
@@ -245,31 +245,31 @@ namespace LiczbyZespolone
 
     public static Complex Log10 (Complex z)
     {
-      return Log (z) / (Complex) Math.Log (10);
+      return Log (z) / Math.Log (10);
     }
 
     public static Complex Acos (Complex z)
     {
       Complex j = Complex.I;
-      return -j * Log (z + j * Sqrt ((Complex) 1.0 - z * z));
+      return -j * Log (z + j * Sqrt (1.0 - z * z));
     }
 
     public static Complex Asin (Complex z)
     {
       Complex j = Complex.I;
-      return -j * Log (j * z + Sqrt ((Complex) 1.0 - z * z));
+      return -j * Log (j * z + Sqrt (1.0 - z * z));
     }
 
     public static Complex Atan (Complex z)
     {
       Complex j = Complex.I;
-      return (Complex) (-0.5) * j *
-             Log (((Complex) 1.0 + j * z) / ((Complex) 1.0 - j * z));
+      return -0.5 * j *
+             Log ((1.0 + j * z) / (1.0 - j * z));
     }
 
     public static Complex Pow (Complex z, Double exponent)
     {
-      return Exp ((Complex) exponent * Log (z));
+      return Exp (exponent * Log (z));
     }
   }
 }
