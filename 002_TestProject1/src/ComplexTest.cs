@@ -78,7 +78,7 @@ namespace TestProject1
             Assert.IsFalse(a != new Complex(1, 2));
             Assert.IsFalse(a == new Complex(1, 3));
             Assert.IsTrue(a != new Complex(2, 2));
-            Assert.IsFalse(a.Equals((object)"(1,2)"));
+            Assert.IsFalse(a.Equals("(1,2)"));
         }
 
         [TestMethod]
